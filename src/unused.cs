@@ -1,0 +1,9 @@
+namespace LittleTTS
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    class unused
+    {
+    }
+}
