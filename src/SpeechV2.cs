@@ -58,13 +58,13 @@ namespace LittleTTS
             if (id < list_TTS.Length && list_TTS[id].name != "" && list_TTS[id].name != "Null")
             {
                 SpeechSynthesizer synthesizer = new SpeechSynthesizer();
-                synthesizer.SetOutputToDefaultAudioDevice();
-                synthesizer.SelectVoice(list_TTS[id].name);
-                // Volume accepts 0 to 100, so the multiplier and master must keep getVol in that
-                // range.
-                synthesizer.Volume = list_TTS[id].getVol();
                 using (synthesizer)
                 {
+                    synthesizer.SetOutputToDefaultAudioDevice();
+                    synthesizer.SelectVoice(list_TTS[id].name);
+                    // Volume accepts 0 to 100, so the multiplier and master must keep getVol in that
+                    // range.
+                    synthesizer.Volume = list_TTS[id].getVol();
                     Prompt p = new Prompt(msg);
                     synthesizer.Speak(p);
                 }
