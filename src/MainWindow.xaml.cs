@@ -29,7 +29,7 @@ namespace LittleTTS
 
         private void volSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            SpeechV2.list_TTS[0].vol_mutliplier = e.NewValue;
+            SpeechV2.list_TTS[0].vol_multiplier = e.NewValue;
         }
 
         private void masterSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)

@@ -3,7 +3,7 @@ namespace LittleTTS
     public class TTSsetting
     {
         public string name = "";
-        public double vol_mutliplier = 100;
+        public double vol_multiplier = 100;
         public double vol_master = 100;
 
         /// <summary>
@@ -11,7 +11,7 @@ namespace LittleTTS
         /// </summary>
         public int getVol()
         {
-            return (int) ((vol_mutliplier*vol_master)/100);
+            return (int) ((vol_multiplier*vol_master)/100);
         }
     }
 }

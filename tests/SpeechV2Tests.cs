@@ -9,8 +9,8 @@ public class SpeechV2Tests
     {
         SpeechV2.list_TTS = new[]
         {
-            new TTSsetting { vol_mutliplier = 80 },
-            new TTSsetting { vol_mutliplier = 45 },
+            new TTSsetting { vol_multiplier = 80 },
+            new TTSsetting { vol_multiplier = 45 },
         };
 
         SpeechV2.tts_setVol(50);
