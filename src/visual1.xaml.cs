@@ -11,12 +11,12 @@ namespace LittleTTS
     /// </summary>
     public partial class Visual1 : Window
     {
-        private MainWindow m;
+        private MainWindow mainWindow;
 
-        public Visual1(MainWindow m0)
+        public Visual1(MainWindow mainWindow)
         {
             InitializeComponent();
-            m = m0;
+            this.mainWindow = mainWindow;
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace LittleTTS
             // 1.
             double ratio = 1.2;
 
-            foreach (var txt0 in list_s)
+            foreach (var line in list_s)
             {
                 grid1.RowDefinitions.Add(new RowDefinition {Height = new GridLength(ratio, GridUnitType.Star)});
                 Viewbox vb = new Viewbox();
@@ -47,7 +47,7 @@ namespace LittleTTS
 
                 TextBlock txtBlock = new TextBlock();
                 txtBlock.Name = "txtBlock" + i;
-                txtBlock.Text = txt0;
+                txtBlock.Text = line;
                 txtBlock.TextWrapping = TextWrapping.Wrap;
                 txtBlock.TextAlignment = TextAlignment.Center;
                 // Row i shows line i-1, so brushes pair with lines by index.
@@ -68,7 +68,7 @@ namespace LittleTTS
         private void Window_Closed(object sender, EventArgs e)
         {
             // Clears the main window's view1 reference to this closed window.
-            m.view1 = null;
+            mainWindow.view1 = null;
         }
     }
 }
