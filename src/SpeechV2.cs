@@ -57,8 +57,7 @@ namespace LittleTTS
         {
             if (id < list_TTS.Length && list_TTS[id].name != "" && list_TTS[id].name != "Null")
             {
-                SpeechSynthesizer synthesizer = new SpeechSynthesizer();
-                using (synthesizer)
+                using (SpeechSynthesizer synthesizer = new SpeechSynthesizer())
                 {
                     synthesizer.SetOutputToDefaultAudioDevice();
                     synthesizer.SelectVoice(list_TTS[id].name);
